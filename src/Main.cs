@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.IO;
-using Autodesk.Revit.DB.IFC;
+using EvviTor.Forms;
 using Autodesk.Revit.ApplicationServices;
 using Newtonsoft.Json;
 using View = Autodesk.Revit.DB.View;
