@@ -28,6 +28,12 @@ namespace RevitHost
             string manifestFolder = Path.GetDirectoryName(Path.GetFullPath(args[1]));
             UIControlledApplication controlled = new UIControlledApplication();
             List<IExternalApplication> addIns = new List<IExternalApplication>();
+            // As in Revit, an add-in's own dependencies are found beside it, whatever version is asked for.
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, e) =>
+            {
+                string dependency = Path.Combine(manifestFolder, new AssemblyName(e.Name).Name + ".dll");
+                return File.Exists(dependency) ? Assembly.LoadFrom(dependency) : null;
+            };
             foreach (XElement addIn in XDocument.Load(args[1]).Root.Elements("AddIn").Where(a => (string)a.Attribute("Type") == "Application"))
             {
                 Assembly assembly = Assembly.LoadFrom(Path.Combine(manifestFolder, addIn.Element("Assembly").Value));
