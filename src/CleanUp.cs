@@ -73,12 +73,12 @@ namespace EvviTor
                     {
                         exclusionsOnExclusions.Add(elm);
                     }
-                }
-                foreach (ScheduleSheetInstance item2 in Globals.sheetSchedList)
-                {
-                    if (item2.OwnerViewId == item.Value.Id)
+                    foreach (ScheduleSheetInstance item2 in Globals.sheetSchedList)
                     {
-                        exclusionsOnExclusions.Add(item2.Id);
+                        if (item2.OwnerViewId == item.Value.Id)
+                        {
+                            exclusionsOnExclusions.Add(item2.Id);
+                        }
                     }
                 }
             }
@@ -381,6 +381,19 @@ namespace EvviTor
                     }
                 }
                 catch { }
+            }
+            // A filter counts as used when some view lists a filter of its name.
+            using (Transaction t = new Transaction(doc, "Delete Unused Filters"))
+            {
+                t.Start();
+                foreach (Element filter in collector_1)
+                {
+                    if (!str_id.Split('\n').Contains(filter.Name))
+                    {
+                        doc.Delete(filter.Id);
+                    }
+                }
+                t.Commit();
             }
         }
 
