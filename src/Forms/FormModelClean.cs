@@ -6,9 +6,8 @@ using System.Windows.Forms;
 namespace EvviTor.Forms
 {
     /// <summary>
-    /// The clean-up settings. It opens on the current Globals values and writes them back only on
-    /// OK. Shown modally from Form3Main, and through Application.Run from MainFormControl, so OK
-    /// and Cancel both close it.
+    /// The clean-up settings, shown modally from Form3Main and MainFormControl. It opens on the
+    /// current Globals values and writes them back only on OK.
     /// </summary>
     public partial class FormModelClean : Form
     {
@@ -85,7 +84,6 @@ namespace EvviTor.Forms
             Globals.isRemoveLinksTicked = RemoveLinksCheckBox.Checked;
             Globals.cleanSettingsChanged = true;
             DialogResult = DialogResult.OK;
-            Close();
         }
 
         private void CancelButton_Click(object sender, EventArgs e)

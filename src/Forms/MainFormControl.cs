@@ -275,7 +275,7 @@ namespace EvviTor.Forms
         {
             Control parent = ((Control)sender).Parent;
 
-            System.Windows.Forms.Application.Run(new FormModelClean());
+            new FormModelClean().ShowDialog();
         }
 
         /// <summary>
