@@ -62,6 +62,7 @@ namespace EvviTor.Tests
             Assert.Equal(new[] { "Issued for Planning", "For Tender" }, revisions.Select(r => r.Description));
             Assert.Equal("Alphanumeric", exported.GetElement(revisions[1].RevisionNumberingSequenceId).Name);
             Assert.Contains("Revision\tOST_Revisions", File.ReadAllText(Path.Combine(Out, name + ".ifc")));
+            Assert.Equal(2, Names<Revision>(OpenDocument(Model("Sample.rvt"))).Count());
         }
 
         [Fact]
