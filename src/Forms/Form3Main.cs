@@ -225,19 +225,7 @@ namespace EvviTor.Forms
             Globals.isUngroupTicked = settings.Ungroup;
             Globals.isPurgeTicked = settings.Purge;
             Globals.isRemoveLinksTicked = settings.RemoveLinks;
-            Globals.deleteCategoriesList = Ticked(settings.CleanModelCheckList, i => FormModelClean.CleanCategories[i]);
-            if (settings.DeleteViews)
-            {
-                Globals.deleteCategoriesList.Add("Views");
-            }
-            if (settings.DeleteScheds)
-            {
-                Globals.deleteCategoriesList.Add("Schedules");
-            }
-            if (settings.DeleteSheets)
-            {
-                Globals.deleteCategoriesList.Add("Sheets");
-            }
+            Globals.deleteCategoriesList = FormModelClean.DeleteCategories(Ticked(settings.CleanModelCheckList, i => FormModelClean.CleanCategories[i]), settings.DeleteViews, settings.DeleteScheds, settings.DeleteSheets);
             Globals.excludeViewList = Ticked(settings.IndiViewExcludeCheckList, name => name);
             Globals.excludeSheetList = Ticked(settings.SheetExcludeCheckList, name => name);
             Globals.parameterDeleteList = Ticked(settings.FamilyParameterCheckList, name => name);

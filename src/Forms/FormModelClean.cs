@@ -51,6 +51,26 @@ namespace EvviTor.Forms
             }
         }
 
+        /// <summary>
+        /// The ticked categories, then Views, Schedules and Sheets where they are ticked.
+        /// </summary>
+        internal static List<string> DeleteCategories(List<string> categories, bool views, bool schedules, bool sheets)
+        {
+            if (views)
+            {
+                categories.Add("Views");
+            }
+            if (schedules)
+            {
+                categories.Add("Schedules");
+            }
+            if (sheets)
+            {
+                categories.Add("Sheets");
+            }
+            return categories;
+        }
+
         private static List<string> Ticked(CheckedListBox list)
         {
             return list.CheckedItems.Cast<string>().ToList();
@@ -58,19 +78,7 @@ namespace EvviTor.Forms
 
         private void OKButton_Click(object sender, EventArgs e)
         {
-            Globals.deleteCategoriesList = Ticked(CategoriesCheckedListBox);
-            if (DeleteViewsCheckBox.Checked)
-            {
-                Globals.deleteCategoriesList.Add("Views");
-            }
-            if (DeleteSchedulesCheckBox.Checked)
-            {
-                Globals.deleteCategoriesList.Add("Schedules");
-            }
-            if (DeleteSheetsCheckBox.Checked)
-            {
-                Globals.deleteCategoriesList.Add("Sheets");
-            }
+            Globals.deleteCategoriesList = DeleteCategories(Ticked(CategoriesCheckedListBox), DeleteViewsCheckBox.Checked, DeleteSchedulesCheckBox.Checked, DeleteSheetsCheckBox.Checked);
             Globals.excludeViewList = Ticked(ViewExcludeCheckedListBox);
             Globals.excludeSheetList = Ticked(SheetExcludeCheckedListBox);
             Globals.parameterDeleteList = Ticked(ParameterCheckedListBox);
