@@ -24,10 +24,7 @@ namespace Autodesk.Revit.Attributes
     {
         public TransactionAttribute(TransactionMode mode)
         {
-            Mode = mode;
         }
-
-        public TransactionMode Mode { get; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -35,10 +32,7 @@ namespace Autodesk.Revit.Attributes
     {
         public RegenerationAttribute(RegenerationOption option)
         {
-            Option = option;
         }
-
-        public RegenerationOption Option { get; }
     }
 }
 

@@ -217,8 +217,7 @@ namespace Autodesk.Revit.DB
 
     public enum UnitSystem
     {
-        Imperial,
-        Metric
+        Imperial
     }
 
     public enum DetachFromCentralOption

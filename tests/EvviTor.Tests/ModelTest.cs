@@ -36,14 +36,25 @@ namespace EvviTor.Tests
             {
                 File.Copy(model, Path.Combine(Folder, Path.GetFileName(model)));
             }
-            Registry.CurrentUser.DeleteSubKeyTree("Software\\BMKME", false);
+            ForgetAcknowledgement();
         }
 
         public void Dispose()
         {
             timers.ForEach(t => t.Dispose());
-            Registry.CurrentUser.DeleteSubKeyTree("Software\\BMKME", false);
+            ForgetAcknowledgement();
             Directory.Delete(Folder, true);
+        }
+
+        /// <summary>
+        /// Only the value goes: Mono writes a changed key to disk a little later, from a timer.
+        /// </summary>
+        private static void ForgetAcknowledgement()
+        {
+            using (RegistryKey regKey = Registry.CurrentUser.CreateSubKey("Software\\BMKME"))
+            {
+                regKey.DeleteValue("HUSM", false);
+            }
         }
 
         protected string Model(string name) => Path.Combine(Folder, name);
