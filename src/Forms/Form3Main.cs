@@ -144,27 +144,32 @@ namespace EvviTor.Forms
 
         private void SaveSettingsButton_Click(object sender, EventArgs e)
         {
-            using (SaveFileDialog dialog = new SaveFileDialog())
+            string path = ChooseSettingsFile(new SaveFileDialog());
+            if (path != null)
             {
-                dialog.InitialDirectory = Globals.AddinLocation;
-                dialog.Filter = SettingsFilter;
-                if (dialog.ShowDialog() == DialogResult.OK)
-                {
-                    SaveSettings(dialog.FileName);
-                }
+                SaveSettings(path);
             }
         }
 
         private void LoadSettingsButton_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dialog = new OpenFileDialog())
+            string path = ChooseSettingsFile(new OpenFileDialog());
+            if (path != null)
+            {
+                LoadSettings(path);
+            }
+        }
+
+        /// <summary>
+        /// Opens the dialog in the folder that Main keeps for stored settings; null when cancelled.
+        /// </summary>
+        private static string ChooseSettingsFile(FileDialog dialog)
+        {
+            using (dialog)
             {
                 dialog.InitialDirectory = Globals.AddinLocation;
                 dialog.Filter = SettingsFilter;
-                if (dialog.ShowDialog() == DialogResult.OK)
-                {
-                    LoadSettings(dialog.FileName);
-                }
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : null;
             }
         }
 
@@ -188,14 +193,14 @@ namespace EvviTor.Forms
                 Ungroup = Globals.isUngroupTicked,
                 Purge = Globals.isPurgeTicked,
                 RemoveLinks = Globals.isRemoveLinksTicked,
-                CleanModelCheckList = Enumerable.Range(0, FormModelClean.CleanCategories.Length).ToDictionary(i => i, i => Globals.deleteCategoriesList.Contains(FormModelClean.CleanCategories[i])),
+                CleanModelCheckList = ByIndex(FormModelClean.CleanCategories, Globals.deleteCategoriesList),
                 DeleteViews = Globals.deleteCategoriesList.Contains("Views"),
                 DeleteScheds = Globals.deleteCategoriesList.Contains("Schedules"),
                 DeleteSheets = Globals.deleteCategoriesList.Contains("Sheets"),
                 IndiViewExcludeCheckList = Globals.viewDictKeyList.ToDictionary(name => name, Globals.excludeViewList.Contains),
                 SheetExcludeCheckList = Globals.sheetDictKeyList.ToDictionary(name => name, Globals.excludeSheetList.Contains),
                 FamilyParameterCheckList = Globals.symbolParamDictKeyList.ToDictionary(name => name, Globals.parameterDeleteList.Contains),
-                FamilyCatExcludeCheckList = Enumerable.Range(0, FormModelClean.FamilyCategories.Length).ToDictionary(i => i, i => Globals.familyCategoryExcludeList.Contains(FormModelClean.FamilyCategories[i])),
+                FamilyCatExcludeCheckList = ByIndex(FormModelClean.FamilyCategories, Globals.familyCategoryExcludeList),
                 FamilyExcludeCheckList = Globals.familyDictKeyList.ToDictionary(name => name, Globals.familyExcludeList.Contains),
                 RevisionDescription = RevisionDescriptionTextBox.Text,
                 RevisionIssuedTo = RevisionIssuedToTextBox.Text,
@@ -237,6 +242,14 @@ namespace EvviTor.Forms
             Globals.revisionDate = settings.IssueDate;
             Globals.coverSheetName = settings.SelectCoverSheet;
             ShowGlobals();
+        }
+
+        /// <summary>
+        /// The ticks of a fixed list, keyed by index.
+        /// </summary>
+        private static Dictionary<int, bool> ByIndex(string[] names, List<string> ticked)
+        {
+            return Enumerable.Range(0, names.Length).ToDictionary(i => i, i => ticked.Contains(names[i]));
         }
 
         private static List<string> Ticked<T>(Dictionary<T, bool> checkList, Func<T, string> name)
