@@ -275,7 +275,7 @@ namespace EvviTor
                 if (t2.Start("Empty Parameters") == TransactionStatus.Started)
                 {
                     // The cast holds because every collector above is filtered to FamilySymbol.
-                    foreach (FamilySymbol e in concatenatedList)
+                    foreach (FamilySymbol e in concatenatedList ?? Enumerable.Empty<Element>())
                     {
                         // Exclusion is by family name, so it covers every type of that family.
                         if (!Globals.familyExcludeList.Contains(e.FamilyName))
@@ -318,7 +318,7 @@ namespace EvviTor
             {
                 t.Start();
 
-                foreach (Element e in groups)
+                foreach (Element e in groups.ToElements())
                     ((Group)e).UngroupMembers();
 
                 t.Commit();
@@ -386,7 +386,7 @@ namespace EvviTor
             using (Transaction t = new Transaction(doc, "Delete Unused Filters"))
             {
                 t.Start();
-                foreach (Element filter in collector_1)
+                foreach (Element filter in collector_1.ToElements())
                 {
                     if (!str_id.Split('\n').Contains(filter.Name))
                     {

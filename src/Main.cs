@@ -25,7 +25,8 @@ namespace EvviTor
         /// <summary>
         /// Order matters: collect data, show form, build file name, add revision, detach or save,
         /// restore view, clean up, then export. Each stage catches its own errors and reports them
-        /// in a dialog, so a failed stage does not stop the later ones.
+        /// in a dialog, so a failed stage does not stop the later ones, except a failed detach, as
+        /// the rest would then act on the original model.
         /// </summary>
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
@@ -275,7 +276,7 @@ namespace EvviTor
                 { "Issue Date", proIssueDate },
                 { "Project Name", proName },
                 { "Project Number", proNumber },
-                { "Todays Date", DateTime.Now.ToString("MM/dd/yyyy") }
+                { "Todays Date", DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) }
             };
 
             foreach (string key in projParamDict.Keys)
@@ -509,7 +510,7 @@ namespace EvviTor
                             newWorkshareModelPath = txtJournalFile.Substring(startIndex, endIndex - startIndex).Trim();
                         }
 
-                        File.Copy(newWorkshareModelPath, detachedRvtPath);
+                        File.Copy(newWorkshareModelPath, detachedRvtPath, true);
 
                         ModelPath convertedDetachedPath = ModelPathUtils.ConvertUserVisiblePathToModelPath(detachedRvtPath);
 
@@ -527,6 +528,7 @@ namespace EvviTor
                     catch (System.Exception ex)
                     {
                         TaskDialog.Show("Detach Error", "Please send the below message to support@model-tools.example:\n\n" + ex.ToString());
+                        return Result.Failed;
                     }
                 }
                 else

@@ -19,7 +19,7 @@ namespace EvviTor.Forms
         {
             /// <summary>
             /// Shared across the add-in because it is static. Continue_Click sets it to false when
-            /// the dialog is confirmed.
+            /// the dialog is confirmed, Cancel_Click to true when it is cancelled.
             /// </summary>
             public static bool isCancelled { get; set; }
         }
@@ -120,11 +120,13 @@ namespace EvviTor.Forms
             SelectionGroupBox.Controls.Add(AddRevisionCheckBox);
             SelectionGroupBox.Controls.Add(EmailOutputSettingsButton);
             SelectionGroupBox.Controls.Add(EmailExportCheckBox);
+            SelectionGroupBox.Controls.Add(TransmittalSheetSettingsButton);
             SelectionGroupBox.Controls.Add(TransmittalSheetCheckBox);
             SelectionGroupBox.Controls.Add(ModelCleanupSettingsButton);
             SelectionGroupBox.Controls.Add(ModelCleanupCheckBox);
             SelectionGroupBox.Controls.Add(ExportViewsSettingsButton);
             SelectionGroupBox.Controls.Add(ExportViewsCheckBox);
+            SelectionGroupBox.Controls.Add(ExportModelSettingsButton);
             SelectionGroupBox.Controls.Add(ExportModelCheckBox);
             SelectionGroupBox.Location = new Point(110, 12);
             SelectionGroupBox.Name = "SelectionGroupBox";
@@ -229,7 +231,7 @@ namespace EvviTor.Forms
             ContinueButton.Text = "Continue";
             ContinueButton.UseVisualStyleBackColor = true;
 
-            CancelButton.Click += (sender, e) => Continue_Click(sender, e);
+            CancelButton.Click += (sender, e) => Cancel_Click(sender, e);
             CancelButton.Location = new Point(248, 239);
             CancelButton.Name = "CancelButton";
             CancelButton.Size = new Size(75, 23);
@@ -242,6 +244,7 @@ namespace EvviTor.Forms
             SelectionGroupBox.PerformLayout();
             #endregion
             FormMain.ShowDialog();
+            FormMain.Dispose();
             return true;
         }
 
@@ -262,6 +265,15 @@ namespace EvviTor.Forms
             // The path is resolved from the add-in assembly's folder, not the current directory.
             // If the file is missing, ReadAllLines throws.
             string[] Settings = File.ReadAllLines(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Data\\LegacySettings"));
+        }
+
+        private static void Cancel_Click(object sender, EventArgs e)
+        {
+            var Form = (((Control)sender).Parent as Form);
+            Form.DialogResult = DialogResult.Cancel;
+            Globals.isCancelled = true;
+
+            Form.Close();
         }
 
         private static void ExportViewsSettings_Click(object sender, EventArgs e, List<string> viewList)

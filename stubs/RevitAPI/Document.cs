@@ -65,7 +65,7 @@ namespace Autodesk.Revit.DB
 
         internal readonly Application Application;
         internal readonly ModelData Model;
-        internal readonly Dictionary<int, Element> Elements = new Dictionary<int, Element>();
+        internal readonly SortedDictionary<int, Element> Elements = new SortedDictionary<int, Element>();
         internal Transaction OpenTransaction;
 
         internal Document(Application application, ModelData model, string pathName, bool isDetached)

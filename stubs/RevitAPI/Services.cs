@@ -32,8 +32,8 @@ namespace Autodesk.Revit.DB
     }
 
     /// <summary>
-    /// The elements are read when the collector is first enumerated, so deleting while iterating
-    /// does not disturb it.
+    /// The elements are read as the collector is enumerated, so, as in Revit, a step after an
+    /// element was added or deleted throws.
     /// </summary>
     public class FilteredElementCollector : IEnumerable<Element>
     {
@@ -41,7 +41,7 @@ namespace Autodesk.Revit.DB
 
         public FilteredElementCollector(Document document)
         {
-            elements = document.Elements.Values.OrderBy(e => e.Data.Id);
+            elements = document.Elements.Values;
         }
 
         public FilteredElementCollector OfClass(Type type)

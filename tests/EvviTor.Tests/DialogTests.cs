@@ -48,7 +48,7 @@ namespace EvviTor.Tests
         }
 
         [Fact]
-        public void CodeBuiltDialogOpensBothSettingsDialogsAndClosesOnContinue()
+        public void CodeBuiltDialogOpensBothSettingsDialogsAndClosesOnContinueOrCancel()
         {
             Globals.dwfTicked = false;
             Globals.cleanSettingsChanged = false;
@@ -73,6 +73,10 @@ namespace EvviTor.Tests
             Assert.True(Globals.dwfTicked);
             Assert.True(Globals.cleanSettingsChanged);
             Assert.Empty(Application.OpenForms);
+
+            When(form => form.Name == "FormMain", form => Click(form, "CancelButton"));
+            MainFormControl.RunForm(new List<string>());
+            Assert.True(MainFormControl.Globals.isCancelled);
         }
     }
 }

@@ -13,11 +13,12 @@ namespace EvviTor.Tests
         /// <summary>
         /// Export RVT, deleting the rooms in the clean-up, as chosen in the settings dialog.
         /// </summary>
-        private void ChooseExportWithoutRooms()
+        private void ChooseExportWithoutRooms(string folder = null)
         {
             When<Form3Main>(form =>
             {
                 ChooseExport(form, "<Project Number>", "Rvt");
+                Find<TextBox>(form, "SaveLocationTextBox").Text = folder ?? Out;
                 Tick(form, "ModelCleanupCheckBox");
                 Click(form, "ModelCleanupSettingsButton");
                 Click(form, "ContinueButton");
@@ -57,6 +58,21 @@ namespace EvviTor.Tests
             Assert.Equal(Result.Cancelled, Run(Open(Model("Workshared.rvt")), out printed));
 
             Assert.Empty(Directory.GetFiles(Out));
+        }
+
+        [Fact]
+        public void FailedDetachStopsBeforeTheOpenModelIsCleanedUp()
+        {
+            ChooseExportWithoutRooms(Path.Combine(Out, "missing"));
+            When<WarningMessageForm>(form => Click(form, "OKButton"));
+            UIApplication uiApp = Open(Model("Workshared.rvt"));
+            Document open = uiApp.ActiveUIDocument.Document;
+
+            string printed;
+            Assert.Equal(Result.Failed, Run(uiApp, out printed));
+
+            Assert.StartsWith("Detach Error", printed);
+            Assert.Single(new FilteredElementCollector(open).OfCategory(BuiltInCategory.OST_Rooms));
         }
 
         [Fact]
