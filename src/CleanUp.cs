@@ -383,12 +383,13 @@ namespace EvviTor
                 catch { }
             }
             // A filter counts as used when some view lists a filter of its name.
+            string[] used_names = str_id.Split('\n');
             using (Transaction t = new Transaction(doc, "Delete Unused Filters"))
             {
                 t.Start();
                 foreach (Element filter in collector_1.ToElements())
                 {
-                    if (!str_id.Split('\n').Contains(filter.Name))
+                    if (!used_names.Contains(filter.Name))
                     {
                         doc.Delete(filter.Id);
                     }

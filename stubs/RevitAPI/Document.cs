@@ -196,7 +196,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private void Write(string path)
         {
-            IEnumerable<string> lines = Elements.Values.OrderBy(e => e.Data.Id).Select(e => JsonConvert.SerializeObject(e.Data, lineSettings));
+            IEnumerable<string> lines = Elements.Values.Select(e => JsonConvert.SerializeObject(e.Data, lineSettings));
             File.WriteAllText(path, "{\"Central\":" + JsonConvert.SerializeObject(Model.Central) + ",\"ActiveView\":" + Model.ActiveView
                 + ",\"Elements\":[\n" + string.Join(",\n", lines) + "\n]}\n");
         }
@@ -260,7 +260,7 @@ namespace Autodesk.Revit.DB
         /// </summary>
         private bool WriteListing(string folder, string name)
         {
-            File.WriteAllLines(Path.Combine(folder, name), Elements.Values.OrderBy(e => e.Data.Id)
+            File.WriteAllLines(Path.Combine(folder, name), Elements.Values
                 .Select(e => e.Data.Id + "\t" + e.Data.Class + "\t" + e.Data.Category + "\t" + e.Data.Name));
             return true;
         }
