@@ -223,10 +223,9 @@ namespace EvviTor
             foreach (View view in viewCollector)
             {
                 string key = view.Name;
-                Element viewElem = doc.GetElement(view.Id);
                 // ViewSheet derives from View, so sheets are filtered out here and listed
                 // separately. Views sharing a name keep only the first.
-                if (!viewDict.ContainsKey(key) && !(viewElem is ViewSheet))
+                if (!viewDict.ContainsKey(key) && !(view is ViewSheet))
                 {
                     viewDict.Add(key, view);
                 }
@@ -253,7 +252,7 @@ namespace EvviTor
             sheetSchedFilterCollector.OfClass(typeof(ScheduleSheetInstance));
             List<ScheduleSheetInstance> sheetSchedList = new List<ScheduleSheetInstance>();
             foreach (ScheduleSheetInstance item in sheetSchedFilterCollector)
-                sheetSchedList.Add(item as ScheduleSheetInstance);
+                sheetSchedList.Add(item);
             Globals.sheetSchedList = sheetSchedList;
 
             // Create dictionary of default project info params for building filename
@@ -309,10 +308,10 @@ namespace EvviTor
             }
 
             // Open form
-            using (System.Windows.Forms.Form kbfrm = new Form3Main())
+            using (System.Windows.Forms.Form optionsForm = new Form3Main())
             {
                 // Closing the form any way other than OK returns before anything is changed.
-                if (kbfrm.ShowDialog() != DialogResult.OK)
+                if (optionsForm.ShowDialog() != DialogResult.OK)
                 {
                     return Result.Cancelled;
                 }
@@ -331,8 +330,7 @@ namespace EvviTor
                     }
                     // Replace all values between arrows with respective variable values in the File Name String (yield "Save Location" variable)
                     Regex regx = new Regex(@"\<(.*?)\>", RegexOptions.Compiled);
-                    string tempString = Globals.modelFileName;
-                    Globals.modelFileName = regx.Replace(tempString, match =>
+                    Globals.modelFileName = regx.Replace(Globals.modelFileName, match =>
                     {
                         return projParamDict[match.Groups[1].Value];
                     }).Replace("<", "").Replace(">", "").Replace(":", "").Replace("/", "").Replace("\\", "").Replace("|", "").Replace("?", "").Replace("*", "");
@@ -396,7 +394,7 @@ namespace EvviTor
                 {
                     // GetWorksharingCentralModelPath throws for a non-workshared file. Any
                     // exception here counts as not workshared.
-                    ModelPath tempModelPathhelloworld = doc.GetWorksharingCentralModelPath();
+                    doc.GetWorksharingCentralModelPath();
                     isFileWorkshared = true;
                 }
                 catch
@@ -408,7 +406,6 @@ namespace EvviTor
                 if (!doc.IsDetached && isFileWorkshared)
                 {
                     string blankTempRvtPath = "unassigned";
-                    string detachedTempRvtPath = "unassigned";
 
                     // Get Key
                     bool isKeyValid = false;
@@ -440,9 +437,9 @@ namespace EvviTor
                     // Open warning form if user has not acknowledged
                     if (!isKeyValid)
                     {
-                        using (System.Windows.Forms.Form kbfrm = new WarningMessageForm())
+                        using (System.Windows.Forms.Form warningForm = new WarningMessageForm())
                         {
-                            if (kbfrm.ShowDialog() != DialogResult.OK)
+                            if (warningForm.ShowDialog() != DialogResult.OK)
                             {
                                 // Cancelling here returns after any revision has already been
                                 // committed.
@@ -481,8 +478,6 @@ namespace EvviTor
                         // The journal is read after this synchronise, so the latest entries follow
                         // it.
                         doc.SynchronizeWithCentral(transactOptions, syncOptions);
-
-                        var version = uiApp.Application.VersionName;
 
                         string journalDirectory = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\Autodesk\\Revit\\" + uiApp.Application.VersionName + "\\Journals";
                         DirectoryInfo journalDirInfo = new DirectoryInfo(journalDirectory);
