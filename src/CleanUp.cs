@@ -73,11 +73,11 @@ namespace EvviTor
                     {
                         exclusionsOnExclusions.Add(elm);
                     }
-                    foreach (ScheduleSheetInstance item2 in Globals.sheetSchedList)
+                    foreach (ScheduleSheetInstance schedule in Globals.sheetSchedList)
                     {
-                        if (item2.OwnerViewId == item.Value.Id)
+                        if (schedule.OwnerViewId == item.Value.Id)
                         {
-                            exclusionsOnExclusions.Add(item2.Id);
+                            exclusionsOnExclusions.Add(schedule.Id);
                         }
                     }
                 }
@@ -206,7 +206,7 @@ namespace EvviTor
                 }
                 else
                 {
-                    concatenatedList = concatenatedList.Concat((IEnumerable<Element>)furniture);
+                    concatenatedList = concatenatedList.Concat(furniture);
                 }
             }
 
@@ -218,7 +218,7 @@ namespace EvviTor
                 }
                 else
                 {
-                    concatenatedList = concatenatedList.Concat((IEnumerable<Element>)electrical_equipment);
+                    concatenatedList = concatenatedList.Concat(electrical_equipment);
                 }
             }
 
@@ -230,7 +230,7 @@ namespace EvviTor
                 }
                 else
                 {
-                    concatenatedList = concatenatedList.Concat((IEnumerable<Element>)electrical_fixtures);
+                    concatenatedList = concatenatedList.Concat(electrical_fixtures);
                 }
             }
 
@@ -266,13 +266,13 @@ namespace EvviTor
                 }
                 else
                 {
-                    concatenatedList = concatenatedList.Concat((IEnumerable<Element>)plumbing_fixtures);
+                    concatenatedList = concatenatedList.Concat(plumbing_fixtures);
                 }
             }
 
-            using (Transaction t2 = new Transaction(doc))
+            using (Transaction t = new Transaction(doc))
             {
-                if (t2.Start("Empty Parameters") == TransactionStatus.Started)
+                if (t.Start("Empty Parameters") == TransactionStatus.Started)
                 {
                     // The cast holds because every collector above is filtered to FamilySymbol.
                     foreach (FamilySymbol e in concatenatedList ?? Enumerable.Empty<Element>())
@@ -299,7 +299,7 @@ namespace EvviTor
                         }
                     }
                 }
-                t2.Commit();
+                t.Commit();
             }
         }
 
@@ -333,7 +333,7 @@ namespace EvviTor
         {
             FilteredElementCollector collector = new FilteredElementCollector(doc);
             collector.OfClass(typeof(View));
-            List<String> used_ids = new List<String>();
+            List<String> used_names = new List<String>();
             List<View> all_views = new List<View>();
             // The collector also returns the templates themselves. That is why the same list is
             // later filtered on IsTemplate.
@@ -344,7 +344,7 @@ namespace EvviTor
                 if (template_id != ElementId.InvalidElementId)
                 {
                     View template_v = doc.GetElement(template_id) as View;
-                    used_ids.Add(template_v.Name);
+                    used_names.Add(template_v.Name);
                 }
             }
             // Deletion runs over the copied list, not the collector, and only after every usage
@@ -354,7 +354,7 @@ namespace EvviTor
                 t.Start();
                 foreach (View v in all_views)
                 {
-                    if (v.IsTemplate && !used_ids.Contains(v.Name))
+                    if (v.IsTemplate && !used_names.Contains(v.Name))
                     {
                         doc.Delete(v.Id);
                     }
@@ -365,29 +365,28 @@ namespace EvviTor
 
         public static void DeleteUnusedFilters(Document doc)
         {
-            FilteredElementCollector collector_1 = new FilteredElementCollector(doc);
-            collector_1.OfClass(typeof(ParameterFilterElement));
-            FilteredElementCollector collector_2 = new FilteredElementCollector(doc);
-            collector_2.OfClass(typeof(View));
-            String str_id = "";
-            foreach (View v in collector_2)
+            FilteredElementCollector filter_collector = new FilteredElementCollector(doc);
+            filter_collector.OfClass(typeof(ParameterFilterElement));
+            FilteredElementCollector view_collector = new FilteredElementCollector(doc);
+            view_collector.OfClass(typeof(View));
+            String str_names = "";
+            foreach (View v in view_collector)
             {
                 try
                 {
                     foreach (ElementId filter_id in v.GetOrderedFilters())
                     {
-                        Element temp = doc.GetElement(filter_id);
-                        str_id += temp.Name + "\n";
+                        str_names += doc.GetElement(filter_id).Name + "\n";
                     }
                 }
                 catch { }
             }
             // A filter counts as used when some view lists a filter of its name.
-            string[] used_names = str_id.Split('\n');
+            string[] used_names = str_names.Split('\n');
             using (Transaction t = new Transaction(doc, "Delete Unused Filters"))
             {
                 t.Start();
-                foreach (Element filter in collector_1.ToElements())
+                foreach (Element filter in filter_collector.ToElements())
                 {
                     if (!used_names.Contains(filter.Name))
                     {
