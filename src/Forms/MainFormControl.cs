@@ -84,8 +84,7 @@ namespace EvviTor.Forms
             FormMain.Controls.Add(ScheduleButton);
             FormMain.Controls.Add(SaveSettingsButton);
             FormMain.Controls.Add(LoadSettingsButton);
-            // The resource must really be an Icon, or this cast throws InvalidCastException.
-            FormMain.Icon = (System.Drawing.Icon)Resources.logo;
+            FormMain.Icon = Resources.logo;
             FormMain.Name = "FormMain";
             FormMain.Text = "Model Exporter";
 
@@ -278,15 +277,11 @@ namespace EvviTor.Forms
 
         private static void ExportViewsSettings_Click(object sender, EventArgs e, List<string> viewList)
         {
-            Control parent = ((Control)sender).Parent;
-
             ExportViewFormControl.RunForm(viewList);
         }
 
         private static void CleanModelSettings_Click(object sender, EventArgs e)
         {
-            Control parent = ((Control)sender).Parent;
-
             new FormModelClean().ShowDialog();
         }
 
